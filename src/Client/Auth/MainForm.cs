@@ -13,7 +13,9 @@ namespace Client.Auth
     {
         private string versionText;
 
-        private readonly Label lblLogo;
+        // Created here, not after InitializeComponent: under Mono the form's auto-scaling already
+        // raises Resize there, which centres the logo.
+        private readonly Label lblLogo = new Label();
         private AuthService authService;
 
         private AboutForm aboutForm;
@@ -30,7 +32,6 @@ namespace Client.Auth
             log.InfoFormat(Strings.LazyStringTable.GetText40(), versionText);
             Text = string.Format(Strings.LazyStringTable.GetText41(), assemblyVersion.Major, assemblyVersion.Minor, assemblyVersion.Build);
 
-            lblLogo = new Label();
             lblLogo.Text = Strings.LazyStringTable.GetText42();
             lblLogo.AutoSize = true;
             lblLogo.Visible = true;
@@ -108,25 +109,25 @@ namespace Client.Auth
         {
             authService = new AuthService();
 
-            LoginDialog dlgip = new LoginDialog();
+            ServerSettingsForm dlgip = new ServerSettingsForm();
             if (dlgip.ShowDialog() != DialogResult.OK)
                 return false;
 
             bool connected;
             using (new WaitCursor2())
             {
-                connected = authService.Connect(dlgip.IpAddress, dlgip.UseSsl, 8443);
+                connected = authService.Connect(dlgip.GetHost(), dlgip.GetAllowSelfSigned(), 8443);
             }
 
             if (!connected)
             {
-                this.ExibeMensagem(string.Format(Strings.LazyStringTable.GetText44(), dlgip.IpAddress));
+                this.ExibeMensagem(string.Format(Strings.LazyStringTable.GetText44(), dlgip.GetHost()));
                 return false;
             }
 
 
-            CredentialsDialog dlgauth = new CredentialsDialog();
-            dlgauth.Servidor = dlgip.IpAddress;
+            LoginForm2 dlgauth = new LoginForm2();
+            dlgauth.SetTitle(dlgip.GetHost());
             if (dlgauth.ShowDialog() != DialogResult.OK)
                 return false;
 
@@ -134,7 +135,7 @@ namespace Client.Auth
             {
                 try
                 {
-                    var challenge = authService.RequestChallenge(dlgauth.Email, dlgauth.Password);
+                    var challenge = authService.RequestChallenge(dlgauth.GetUserName(), dlgauth.GetPassword());
                     // A null challenge means the account needs no second step and sign-in is
                     // already complete.
                     if (challenge != null)
@@ -178,7 +179,7 @@ namespace Client.Auth
                 catch (Exception e)
                 {
                     log.Error(e);
-                    this.ExibeMensagem(string.Format(Strings.LazyStringTable.GetText45(), dlgauth.Email));
+                    this.ExibeMensagem(string.Format(Strings.LazyStringTable.GetText45(), dlgauth.GetUserName()));
                     return false;
                 }
             }
@@ -399,14 +400,14 @@ namespace Client.Auth
                     this.lblBoardIP.Text = string.Format(Strings.LazyStringTable.GetText65(), boardInfo.IPAddress, boardInfo.NetworkMask, boardInfo.Gateway);
 
                     inputsPanel.Visible = boardInfo.Inputs.Count > 0;
-                    inputsPanel.SetIO(boardInfo.Inputs.Count);
+                    inputsPanel.ShowLeds(boardInfo.Inputs.Count);
                     for (int i = 0; i < boardInfo.Inputs.Count; i++)
-                        inputsPanel.SetIOStatus(i + 1, boardInfo.Inputs[i]);
+                        inputsPanel.SetLedState(i + 1, boardInfo.Inputs[i]);
 
                     outputsPanel.Visible = boardInfo.Outputs.Count > 0;
-                    outputsPanel.SetIO(boardInfo.Outputs.Count);
+                    outputsPanel.ShowLeds(boardInfo.Outputs.Count);
                     for (int i = 0; i < boardInfo.Outputs.Count; i++)
-                        outputsPanel.SetIOStatus(i + 1, boardInfo.Outputs[i]);
+                        outputsPanel.SetLedState(i + 1, boardInfo.Outputs[i]);
 
                     // The switch group follows the outputs panel, so it stays hidden for boards
                     // with no outputs.
@@ -496,8 +497,8 @@ namespace Client.Auth
             this.lblBoardStatus = new System.Windows.Forms.Label();
             this.lblStatus = new System.Windows.Forms.Label();
             this.lblAux2 = new System.Windows.Forms.Label();
-            this.outputsPanel = new IOStatePanel();
-            this.inputsPanel = new IOStatePanel();
+            this.outputsPanel = new IOStatusPanel();
+            this.inputsPanel = new IOStatusPanel();
             this.lblBoardInputsLabel = new System.Windows.Forms.Label();
             this.Label10 = new System.Windows.Forms.Label();
             this.lblBoardIP = new System.Windows.Forms.Label();
@@ -957,8 +958,8 @@ namespace Client.Auth
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.CheckBox checkBox1;
-        private IOStatePanel outputsPanel;
-        private IOStatePanel inputsPanel;
+        private IOStatusPanel outputsPanel;
+        private IOStatusPanel inputsPanel;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         #endregion
         #endregion

@@ -46,8 +46,8 @@ namespace Net2IOTool.View
             this.lblStatus = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.lblSpinner = new System.Windows.Forms.Label();
-            this.pnlIOOutputs = new Net2IOTool.View.IOPanel();
-            this.pnlIOInputs = new Net2IOTool.View.IOPanel();
+            this.pnlIOOutputs = new Client.Auth.IOStatusPanel();
+            this.pnlIOInputs = new Client.Auth.IOStatusPanel();
             this.lblOutputs = new System.Windows.Forms.Label();
             this.lblInputsLbl = new System.Windows.Forms.Label();
             this.lblNetwork = new System.Windows.Forms.Label();
@@ -469,8 +469,8 @@ namespace Net2IOTool.View
         private System.Windows.Forms.Label lblStateLbl;
         private System.Windows.Forms.ComboBox cbxOutput;
         private System.Windows.Forms.Label lblOutputLbl;
-        private IOPanel pnlIOOutputs;
-        private IOPanel pnlIOInputs;
+        private Client.Auth.IOStatusPanel pnlIOOutputs;
+        private Client.Auth.IOStatusPanel pnlIOInputs;
         private System.ComponentModel.BackgroundWorker bgwSplash;
         private System.Windows.Forms.Label lblSpinner;
         private System.Windows.Forms.Label lblStatus;

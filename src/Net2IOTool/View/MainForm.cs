@@ -13,7 +13,7 @@ namespace Net2IOTool.View
         private string m_FullVersion;
         private Label m_PleaseConnect;
         private Controller.Net2Logic m_Logic = null;
-        private SplashForm m_SplashForm;
+        private Client.Auth.AboutForm m_SplashForm;
         private int m_CurrentBoardId = -1;
         private int m_SpinnerState = 0;
 
@@ -101,24 +101,24 @@ namespace Net2IOTool.View
             // m_Logic set. The caller's Disconnect then disposes it.
             m_Logic = logic;
 
-            ConnectNet2Form frmConnect = new ConnectNet2Form();
+            Client.Auth.ServerSettingsForm frmConnect = new Client.Auth.ServerSettingsForm();
             if (frmConnect.ShowDialog() != DialogResult.OK)
                 return false;
 
             bool success;
             using (new WaitCursor())
             {
-                success = logic.Connect(frmConnect.Host, 8025);
+                success = logic.Connect(frmConnect.GetHost(), 8025);
             }
 
             if (!success)
             {
-                ShowError(String.Format("Failed to connect to Net2 at {0}", frmConnect.Host));
+                ShowError(String.Format("Failed to connect to Net2 at {0}", frmConnect.GetHost()));
                 return false;
             }
 
             AuthenticateNet2Form frmAuth = new AuthenticateNet2Form();
-            frmAuth.Host = frmConnect.Host;
+            frmAuth.Host = frmConnect.GetHost();
             frmAuth.SetUsers(logic.GetOperatorDict());
             if (frmAuth.ShowDialog() != DialogResult.OK)
                 return false;
@@ -253,9 +253,9 @@ namespace Net2IOTool.View
         {
             bgwSplash.RunWorkerAsync();
 
-            m_SplashForm = new SplashForm("Net2IOTool");
+            m_SplashForm = new Client.Auth.AboutForm("Net2IOTool");
             m_SplashForm.CloseButtonVisible = false;
-            m_SplashForm.Version = m_FullVersion;
+            m_SplashForm.CenterInfoText = m_FullVersion;
             m_SplashForm.ShowDialog();
         }
 
@@ -354,14 +354,14 @@ namespace Net2IOTool.View
                     lblNetwork.Text = String.Format("IP={0}, Net={1}, Gateway={2}", board.IPAddress, board.NetworkMask, board.Gateway);
 
                     pnlIOInputs.Visible = board.Inputs.Count > 0;
-                    pnlIOInputs.Count = board.Inputs.Count;
-                    // IOPanel positions are 1-based, so list index 0 goes to position 1.
+                    pnlIOInputs.ShowLeds(board.Inputs.Count);
+                    // The panel's lights are 1-based, so list index 0 goes to light 1.
                     for (var i = 0; i < board.Inputs.Count; i++)
-                        pnlIOInputs.SetIO(i + 1, board.Inputs[i]);
+                        pnlIOInputs.SetLedState(i + 1, new DAOs.IOState { Name = board.Inputs[i].Name, State = board.Inputs[i].State });
                     pnlIOOutputs.Visible = board.Outputs.Count > 0;
-                    pnlIOOutputs.Count = board.Outputs.Count;
+                    pnlIOOutputs.ShowLeds(board.Outputs.Count);
                     for (var i = 0; i < board.Outputs.Count; i++)
-                        pnlIOOutputs.SetIO(i + 1, board.Outputs[i]);
+                        pnlIOOutputs.SetLedState(i + 1, new DAOs.IOState { Name = board.Outputs[i].Name, State = board.Outputs[i].State });
                     gbxSetOutput.Visible = pnlIOOutputs.Visible;
 
                     if (gbxSetOutput.Visible) {

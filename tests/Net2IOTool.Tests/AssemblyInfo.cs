@@ -1,0 +1,2 @@
+// The windows under test share one display and the stand-in server; tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
