@@ -1,5 +1,6 @@
 using Client.Auth;
 using Net2IOTool.DAOs;
+using Net2IOTool.View;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -70,6 +71,33 @@ namespace Net2IOTool.Tests
                     Assert.Throws<NullReferenceException>(() => panel.SetLedState(1, null));
                 }
             });
+        }
+
+        [Fact]
+        public void OperatorDialogPreselectsTheLastOperatorAndSavesTheChosenOne()
+        {
+            var users = new Dictionary<int, string> { { 1, "Engineer" }, { 2, "Reception" }, { 3, "Installer" } };
+            Properties.Settings settings = Properties.Settings.Default;
+            int saved = settings.Net2UserId;
+            UiThread.Run(() =>
+            {
+                using (var form = new AuthenticateNet2Form())
+                {
+                    settings.Net2UserId = 99;
+                    form.SetUsers(users);
+                    Assert.Equal(1, form.SelectedId);
+                    settings.Net2UserId = 3;
+                    form.SetUsers(users);
+                    Assert.Equal("Installer", form.SelectedName);
+
+                    form.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
+                    form.Show();
+                    ((Button)form.AcceptButton).PerformClick();
+                    Assert.Equal(2, settings.Net2UserId);
+                }
+            });
+            settings.Net2UserId = saved;
+            settings.Save();
         }
 
         private static Color Colour(PictureBox light)
