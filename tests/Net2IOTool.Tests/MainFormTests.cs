@@ -39,6 +39,27 @@ namespace Net2IOTool.Tests
         }
 
         [Fact]
+        public void OtherVersionsScreenShowsItsSplashThenItsConnectDialog()
+        {
+            var seen = new List<string>();
+            RunMainWindow(main =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().Last();
+                if (top is AboutForm && !seen.Contains("splash"))
+                    seen.Add("splash");
+                if (top is ServerSettingsForm dialog)
+                {
+                    Assert.Contains(Controls(main).OfType<Label>(), label => label.Text == "Please connect!" && label.Visible);
+                    seen.Add("connect");
+                    dialog.Close();
+                    return true;
+                }
+                return false;
+            }, () => new Net2IOTool.View.MainForm());
+            Assert.Equal(new[] { "splash", "connect" }, seen);
+        }
+
+        [Fact]
         public void AboutBoxOpensFromTheMenuWithItsCloseButton()
         {
             bool clicked = false, closedByButton = false;
@@ -66,14 +87,15 @@ namespace Net2IOTool.Tests
 
         /// <summary>
         /// Runs the program's main window on a UI thread of its own. Every 100 ms step looks at
-        /// the open windows; once it returns true, or fails, the windows are closed.
+        /// the open windows; once it returns true, or fails, the windows are closed. The other
+        /// version's screen is run when create is given.
         /// </summary>
-        private static void RunMainWindow(Func<Form, bool> step)
+        private static void RunMainWindow(Func<Form, bool> step, Func<Form> create = null)
         {
             ExceptionDispatchInfo failure = null;
             UiThread.Run(() =>
             {
-                var main = new MainForm();
+                Form main = create == null ? new MainForm() : create();
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 bool done = false;
                 timer.Tick += (sender, e) =>

@@ -11,7 +11,8 @@ namespace Net2IOTool.View
         private static readonly log4net.ILog m_Logger = log4net.LogManager.GetLogger(typeof(MainForm));
 
         private string m_FullVersion;
-        private Label m_PleaseConnect;
+        // Created here: Mono's auto-scaling raises Resize inside InitializeComponent.
+        private Label m_PleaseConnect = new Label();
         private Controller.Net2Logic m_Logic = null;
         private Client.Auth.AboutForm m_SplashForm;
         private int m_CurrentBoardId = -1;
@@ -32,7 +33,6 @@ namespace Net2IOTool.View
             gbxIO.Visible = false;
             gbxState.Visible = false;
             gbxSetOutput.Visible = false;
-            m_PleaseConnect = new Label();
             m_PleaseConnect.Text = "Please connect!";
             m_PleaseConnect.AutoSize = true;
             m_PleaseConnect.Visible = true;
