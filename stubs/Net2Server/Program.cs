@@ -275,11 +275,19 @@ string Argument(string name, string fallback)
     return at >= 0 && at + 1 < args.Length ? args[at + 1] : fallback;
 }
 
-void Execute(string sql)
+SqliteCommand Command(string sql, params (string Name, object Value)[] parameters)
 {
-    using var command = db.CreateCommand();
+    SqliteCommand command = db.CreateCommand();
     command.CommandText = sql;
-    command.ExecuteNonQuery();
+    foreach (var parameter in parameters)
+        command.Parameters.AddWithValue(parameter.Name, parameter.Value);
+    return command;
+}
+
+int Execute(string sql, params (string Name, object Value)[] parameters)
+{
+    using SqliteCommand command = Command(sql, parameters);
+    return command.ExecuteNonQuery();
 }
 
 // Column types follow the declared types, as the real server's database gives them: INTEGER as
@@ -310,8 +318,7 @@ DataTable Read(SqliteCommand command)
 
 DataSet QueryDataSet(string sql)
 {
-    using var command = db.CreateCommand();
-    command.CommandText = sql;
+    using SqliteCommand command = Command(sql);
     var dataSet = new DataSet();
     dataSet.Tables.Add(Read(command));
     return dataSet;
@@ -319,10 +326,7 @@ DataSet QueryDataSet(string sql)
 
 List<Dictionary<string, object>> Query(string sql, params (string Name, object Value)[] parameters)
 {
-    using var command = db.CreateCommand();
-    command.CommandText = sql;
-    foreach (var parameter in parameters)
-        command.Parameters.AddWithValue(parameter.Name, parameter.Value);
+    using SqliteCommand command = Command(sql, parameters);
     DataTable table = Read(command);
     return table.Rows.Cast<DataRow>()
         .Select(row => table.Columns.Cast<DataColumn>().ToDictionary(column => column.ColumnName, column => row[column] is DBNull ? null : row[column]))
@@ -331,12 +335,9 @@ List<Dictionary<string, object>> Query(string sql, params (string Name, object V
 
 string SetRelay(int boardId, int index, bool energised)
 {
-    using var command = db.CreateCommand();
-    command.CommandText = "UPDATE sdk.Outputs SET IsEnergised = $state WHERE IOBoardID = $board AND OutputIndex = $index";
-    command.Parameters.AddWithValue("$state", energised ? 1 : 0);
-    command.Parameters.AddWithValue("$board", boardId);
-    command.Parameters.AddWithValue("$index", index);
-    return command.ExecuteNonQuery() == 0 ? $"No output {index} on I/O board {boardId}" : null;
+    int updated = Execute("UPDATE sdk.Outputs SET IsEnergised = $state WHERE IOBoardID = $board AND OutputIndex = $index",
+        ("$state", energised ? 1 : 0), ("$board", boardId), ("$index", index));
+    return updated == 0 ? $"No output {index} on I/O board {boardId}" : null;
 }
 
 string NewToken()
