@@ -135,8 +135,7 @@ namespace Client.Auth
         /// </summary>
         public void Logout()
         {
-            // No session check here, unlike the other calls: with no session this throws
-            // NullReferenceException, not SessionException.
+            EnsureConnected(miniHelper);
             miniHelper.Logout();
         }
 
