@@ -1,5 +1,6 @@
 using Net2IOTool.Controller;
 using Net2IOTool.Model;
+using Paxton.Net2.OemClientLibrary;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,6 +38,19 @@ namespace Net2IOTool.Tests
             Assert.False(logic.Authenticate(3, "wrong"));
             Assert.True(logic.Authenticate(3, "installer1"));
             logic.Dispose();
+        }
+
+        [Fact]
+        public void ReconnectWithoutReauthenticationKeepsTheSignIn()
+        {
+            var xs = new Net2XS();
+            Assert.True(xs.Connect("localhost", server.OemPort));
+            Assert.True(xs.Authenticate(3, "installer1"));
+            xs.Net2ServerDisconnected(null, new Net2OemDisconnectedEventArgs());
+            Assert.Throws<Net2XSException>(() => xs.GetIOBoards());
+            xs.Net2ServerReconnected(null, new Net2OemReconnectedEventArgs(false));
+            Assert.Equal(2, xs.GetIOBoards().Count);
+            xs.Dispose();
         }
 
         [Fact]

@@ -50,8 +50,8 @@ namespace Net2IOTool.Model
 			m_Logger.Debug(string.Format("Connect to {0}:{1}", host, port));
 			lock (m_padlock)
 			{
-				// A fresh client is made on every call; an earlier one is replaced here without
-				// being disposed.
+				// A fresh client is made on every call; an earlier one is disposed first.
+				Dispose();
 				m_Client = new OemClient(host, port);
 				m_Client.Net2ServerReconnected += Net2ServerReconnected;
 				m_Client.Net2ServerDisconnected += Net2ServerDisconnected;
@@ -105,18 +105,18 @@ namespace Net2IOTool.Model
 
 			lock (m_padlock)
 			{
-				m_UserId = userId;
-				// Credentials are kept so Net2ServerReconnected can sign in again with the same
-				// operator.
-				m_Password = password;
-
-				// A null result means rejected credentials; m_Authenticated then keeps its
-				// previous value.
+				// A null result means rejected credentials; no operator is then signed in.
 				if (m_Client.AuthenticateUser(userId, password) == null)
 				{
+					m_UserId = -1;
+					m_Authenticated = false;
 					return false;
                 }
 
+				m_UserId = userId;
+				// Accepted credentials are kept so Net2ServerReconnected can sign in again with the
+				// same operator.
+				m_Password = password;
 				m_Authenticated = true;
 				m_Logger.Debug("Authentication successful");
 			}
@@ -134,11 +134,10 @@ namespace Net2IOTool.Model
 			lock (m_padlock)
 			{
 				result = m_Client.QueryDb(query);
+				// Read under the lock, so the message is this call's.
+				if (result == null)
+					throw new Net2XSException(m_Client.LastErrorMessage);
 			}
-			// Reads the error message after the lock is released, so another call may have changed
-			// it in between.
-			if (result == null)
-				throw new Net2XSException(m_Client.LastErrorMessage);
 			return result;
         }
 
@@ -210,16 +209,19 @@ namespace Net2IOTool.Model
 		public void Net2ServerReconnected(object sender, Net2OemReconnectedEventArgs e)
 		{
 			// m_Connected is set first because Authenticate throws when it is false; failures are
-			// swallowed so the event handler never throws.
+			// swallowed so the event handler never throws. Without re-authentication the server
+			// kept the sign-in, held by m_UserId.
+			m_Connected = true;
 			if (e.ReAuthenticationRequired)
 			{
 				try
 				{
-					m_Connected = true;
 					Authenticate(m_UserId, m_Password);
 				}
 				catch {}
 			}
+			else
+				m_Authenticated = m_UserId != -1;
 		}
 
 		/// <summary>
@@ -229,11 +231,11 @@ namespace Net2IOTool.Model
 		/// <returns>Version number in the format ww.xx</returns>
 		public static string BinVersionToStr(int binVersion)
         {
-            // Integer division splits the number: 501 gives major 5 and minor 1, so "5.1"; minor
-            // is not zero-padded, so 510 gives "5.10" and 501 looks like 5.1 too.
+            // Integer division splits the number: 501 gives major 5 and minor 1, so "5.01"; 510
+            // gives "5.10".
             int major = binVersion / 100;
             int minor = binVersion - (major * 100);
-            return String.Format("{0}.{1}", major, minor);
+            return String.Format("{0}.{1:00}", major, minor);
         }
 
         /// <summary>
