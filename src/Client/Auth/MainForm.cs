@@ -348,8 +348,8 @@ namespace Client.Auth
             this.CentralizaLogotipo();
         }
         /// <summary>
-        /// Only grpOutputs is shown here. grpIo is shown later by the timer, once the board is
-        /// known to have outputs.
+        /// Only grpOutputs is shown here. grpIo is hidden until the timer has polled the chosen
+        /// board and found outputs, so the switch never acts on the board polled before.
         /// </summary>
         private void cobBoards_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -360,6 +360,7 @@ namespace Client.Auth
                 return;
             }
 
+            grpIo.Visible = false;
             grpOutputs.Visible = true;
         }
         private void timer1_Tick(object sender, EventArgs e)

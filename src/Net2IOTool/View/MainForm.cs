@@ -319,6 +319,8 @@ namespace Net2IOTool.View
             }
             else
             {
+                // The output box comes back with the next poll, which fills it for this board.
+                gbxSetOutput.Visible = false;
                 gbxState.Visible = true;
             }
         }
