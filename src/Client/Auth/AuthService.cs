@@ -125,7 +125,7 @@ namespace Client.Auth
             miniHelper.RequestAccessToken(new ApiMFAAccessTokenReq
             {
                 GrantType = LazyStringTable.GetText174(),
-                ClientID = ApiClient.C,
+                ClientID = ApiClient.ClientId,
                 ChallengeToken = challengeToken,
             });
         }

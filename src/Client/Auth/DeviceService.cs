@@ -56,9 +56,9 @@ namespace Client.Auth
             this.apiAgent = new ApiClient(host, port, 10000, useHttps);
             try
             {
-                // A null result from S() counts as a failed connection, but it leaves LastError
-                // unchanged.
-                return this.apiAgent.S() != null;
+                // A null result from GetServerInfo() counts as a failed connection, but it leaves
+                // LastError unchanged.
+                return this.apiAgent.GetServerInfo() != null;
             }
             catch (Exception ex)
             {
@@ -79,7 +79,7 @@ namespace Client.Auth
             log.Debug(string.Format(LazyStringTable.GetText153(), userName));
             // Throws NullReferenceException if Connect has not been called or has been undone by
             // Disconnect.
-            return apiAgent.a(null, userName, password);
+            return apiAgent.SignIn(null, userName, password);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace Client.Auth
         public void SubmitChallengeType(ApiMFAChallengeTypeReq request)
         {
             log.Debug(LazyStringTable.GetText154());
-            this.apiAgent.A(request);
+            this.apiAgent.SubmitChallengeType(request);
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace Client.Auth
         public void SubmitChallengeCode(ApiMFAChallengeCodeReq request)
         {
             log.Debug(LazyStringTable.GetText155());
-            this.apiAgent.A(request);
+            this.apiAgent.SubmitChallengeCode(request);
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace Client.Auth
         public void RequestAccessToken(ApiMFAAccessTokenReq request)
         {
             log.Debug(LazyStringTable.GetText156());
-            this.apiAgent.A(request);
+            this.apiAgent.RequestAccessToken(request);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Client.Auth
         public void Logout()
         {
             // No null check: calling this after Disconnect throws NullReferenceException.
-            this.apiAgent.C();
+            this.apiAgent.EndChallenge();
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace Client.Auth
         public List<IOBoardInfo> GetIOBoards()
         {
             string path = LazyStringTable.GetText157();
-            return this.apiAgent.A<IOBoardInfo>(path);
+            return this.apiAgent.GetList<IOBoardInfo>(path);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace Client.Auth
                 {
                     // Errors during shutdown are swallowed so that the client reference is always
                     // cleared below.
-                    this.apiAgent.c();
+                    this.apiAgent.Close();
                     log.Debug(LazyStringTable.GetText158());
                 }
             }
@@ -191,7 +191,7 @@ namespace Client.Auth
         {
             // board.ID is nullable; a null ID formats as an empty string in the query.
             string query = LazyStringTable.GetText160() + string.Format(LazyStringTable.GetText161(), board.ID);
-            List<IOBoardInfo> boards = this.apiAgent.A<IOBoardInfo>(query);
+            List<IOBoardInfo> boards = this.apiAgent.GetList<IOBoardInfo>(query);
             // If the server returns nothing, the board keeps its previous values.
             if (boards != null && boards.Count > 0)
             {
@@ -218,7 +218,7 @@ namespace Client.Auth
             // The list is cleared before the request, so on a failure or a null reply the board
             // ends up with no inputs.
             board.Inputs.Clear();
-            List<IOState> states = this.apiAgent.A<IOState>(path);
+            List<IOState> states = this.apiAgent.GetList<IOState>(path);
             if (states != null)
             {
                 foreach (var state in states)
@@ -238,7 +238,7 @@ namespace Client.Auth
             string path = LazyStringTable.GetText166() + string.Format(LazyStringTable.GetText167(), board.ID) + LazyStringTable.GetText168();
             // Cleared first, as for inputs; an exception leaves the output list empty.
             board.Outputs.Clear();
-            List<IOState> states = this.apiAgent.A<IOState>(path);
+            List<IOState> states = this.apiAgent.GetList<IOState>(path);
             if (states != null)
             {
                 foreach (var state in states)
@@ -259,7 +259,7 @@ namespace Client.Auth
         public void SetRelay(int boardId, short relayIndex, bool state)
         {
             // Exactly one relay is sent per call, with open duration 0.
-            apiAgent.A(boardId, new List<ApiIOBoardRelay> { new ApiIOBoardRelay
+            apiAgent.SetRelays(boardId, new List<ApiIOBoardRelay> { new ApiIOBoardRelay
                 {
                     RelayIndex = relayIndex,
                     RelaySetting = state ? LazyStringTable.GetText171() : LazyStringTable.GetText170(),

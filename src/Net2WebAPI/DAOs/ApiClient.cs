@@ -13,21 +13,34 @@ namespace Net2WebAPI.DAOs
     /// Client of a Net2 server's web API: signs in, with the second step where the operator has
     /// one, then sends JSON requests with the access token
     /// </summary>
-    public class ApiClient : ApiClientBase
+    public class ApiClient
     {
         /// <summary>
         /// Client ID this tool signs in with
         /// </summary>
-        public new const string C = "Net2IOTool";
+        public const string ClientId = "Net2IOTool";
 
-        public ApiClient(string host, int port, int timeoutMs, bool useHttps) : base(host, port, timeoutMs, useHttps)
+        private readonly HttpClient http;
+        private string accessToken;
+        private string challengeToken;
+
+        public ApiClient(string host, int port, int timeoutMs, bool useHttps)
         {
+            var handler = new HttpClientHandler();
+            if (useHttps)
+            {
+                // The server's certificate is usually self-signed.
+                handler.ServerCertificateCustomValidationCallback = (message, certificate, chain, errors) => true;
+            }
+            http = new HttpClient(handler);
+            http.BaseAddress = new Uri(string.Format("{0}://{1}:{2}/api/", useHttps ? "https" : "http", host, port));
+            http.Timeout = TimeSpan.FromMilliseconds(timeoutMs);
         }
 
         /// <summary>
         /// Asks the server who it is; throws when it cannot be reached
         /// </summary>
-        public string S()
+        public string GetServerInfo()
         {
             return Send(HttpMethod.Get, "server", null);
         }
@@ -36,10 +49,10 @@ namespace Net2WebAPI.DAOs
         /// Signs in with a password. Returns null when the access token is granted, or the
         /// challenge of the second step when the server asks for one
         /// </summary>
-        public ApiMFAChallenge a(string clientId, string userName, string password)
+        public ApiMFAChallenge SignIn(string clientId, string userName, string password)
         {
             JObject reply = JObject.Parse(Send(HttpMethod.Post, "token",
-                new { GrantType = "password", ClientID = clientId ?? C, UserName = userName, Password = password }));
+                new { GrantType = "password", ClientID = clientId ?? ClientId, UserName = userName, Password = password }));
             if (reply["UserChallengeToken"] == null)
             {
                 accessToken = (string)reply["AccessToken"];
@@ -53,7 +66,7 @@ namespace Net2WebAPI.DAOs
         /// <summary>
         /// Has the server send the challenge's code by the chosen way
         /// </summary>
-        public void A(ApiMFAChallengeTypeReq request)
+        public void SubmitChallengeType(ApiMFAChallengeTypeReq request)
         {
             Send(HttpMethod.Post, "challenge/type", request);
         }
@@ -61,7 +74,7 @@ namespace Net2WebAPI.DAOs
         /// <summary>
         /// Answers the challenge with the code; throws when the server refuses it
         /// </summary>
-        public void A(ApiMFAChallengeCodeReq request)
+        public void SubmitChallengeCode(ApiMFAChallengeCodeReq request)
         {
             Send(HttpMethod.Post, "challenge/code", request);
         }
@@ -69,15 +82,27 @@ namespace Net2WebAPI.DAOs
         /// <summary>
         /// Takes the access token of an answered challenge
         /// </summary>
-        public void A(ApiMFAAccessTokenReq request)
+        public void RequestAccessToken(ApiMFAAccessTokenReq request)
         {
             accessToken = (string)JObject.Parse(Send(HttpMethod.Post, "token", request))["AccessToken"];
         }
 
         /// <summary>
+        /// Ends the sign-in challenge on the server; the access token stays valid
+        /// </summary>
+        public void EndChallenge()
+        {
+            if (challengeToken != null)
+            {
+                Send(HttpMethod.Post, "challenge/end", new { ChallengeToken = challengeToken });
+                challengeToken = null;
+            }
+        }
+
+        /// <summary>
         /// Revokes the access token and releases the client
         /// </summary>
-        public void c()
+        public void Close()
         {
             try
             {
@@ -94,7 +119,7 @@ namespace Net2WebAPI.DAOs
         /// <summary>
         /// Reads a list from the server
         /// </summary>
-        public List<T> A<T>(string path)
+        public List<T> GetList<T>(string path)
         {
             return JsonConvert.DeserializeObject<List<T>>(Send(HttpMethod.Get, path, null));
         }
@@ -102,52 +127,16 @@ namespace Net2WebAPI.DAOs
         /// <summary>
         /// Sets relays of an I/O board
         /// </summary>
-        public void A(int ioBoardId, List<ApiIOBoardRelay> relays)
+        public void SetRelays(int ioBoardId, List<ApiIOBoardRelay> relays)
         {
             Send(HttpMethod.Post, string.Format("ioboards/{0}/relays", ioBoardId), relays);
-        }
-    }
-
-    /// <summary>
-    /// Connection and session state of ApiClient. The ending of the sign-in challenge lives here,
-    /// as C# allows no method beside the constant ApiClient.C of the same name
-    /// </summary>
-    public abstract class ApiClientBase
-    {
-        protected readonly HttpClient http;
-        protected string accessToken;
-        protected string challengeToken;
-
-        protected ApiClientBase(string host, int port, int timeoutMs, bool useHttps)
-        {
-            var handler = new HttpClientHandler();
-            if (useHttps)
-            {
-                // The server's certificate is usually self-signed.
-                handler.ServerCertificateCustomValidationCallback = (message, certificate, chain, errors) => true;
-            }
-            http = new HttpClient(handler);
-            http.BaseAddress = new Uri(string.Format("{0}://{1}:{2}/api/", useHttps ? "https" : "http", host, port));
-            http.Timeout = TimeSpan.FromMilliseconds(timeoutMs);
-        }
-
-        /// <summary>
-        /// Ends the sign-in challenge on the server; the access token stays valid
-        /// </summary>
-        public void C()
-        {
-            if (challengeToken != null)
-            {
-                Send(HttpMethod.Post, "challenge/end", new { ChallengeToken = challengeToken });
-                challengeToken = null;
-            }
         }
 
         /// <summary>
         /// Sends a request with the access token, the body as JSON, and returns the reply's text;
         /// a reply other than success throws ClientException with the server's message
         /// </summary>
-        protected string Send(HttpMethod method, string path, object body)
+        private string Send(HttpMethod method, string path, object body)
         {
             var request = new HttpRequestMessage(method, path);
             if (accessToken != null)
