@@ -72,7 +72,7 @@ namespace Net2IOTool.Tests
             AuthService service = Connected();
             ApiMFAChallenge challenge = service.RequestChallenge("Engineer", "wrong");
             Assert.Null(challenge.UserChallengeToken);
-            Assert.Equal("Wrong user name or password", service.Host);
+            Assert.Equal("Wrong user name or password", service.LastError);
             Assert.Throws<ClientException>(() => service.GetIOBoards());
         }
 

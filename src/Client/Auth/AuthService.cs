@@ -15,7 +15,7 @@ namespace Client.Auth
         #region Member Variables
 
         // IOTool Client
-        private DeviceService miniHelper = null;
+        private DeviceService deviceService = null;
 
         // Latest error that's occured
         private string latestError = null;
@@ -26,9 +26,8 @@ namespace Client.Auth
         /// <summary>
         /// 最新错误信息
         /// </summary>
-        public string Host
+        public string LastError
         {
-            // Despite the name, this holds the latest error message, not a host.
             get { return latestError; }
             set { latestError = value; }
         }
@@ -47,8 +46,8 @@ namespace Client.Auth
 
             // A fresh DeviceService is created on every connect; the previous one was released by
             // Disconnect.
-            miniHelper = new DeviceService();
-            return miniHelper.Connect(host, port, useHttps);
+            deviceService = new DeviceService();
+            return deviceService.Connect(host, port, useHttps);
         }
         /// <summary>
         /// 发送登录信息
@@ -59,12 +58,12 @@ namespace Client.Auth
         public ApiMFAChallenge RequestChallenge(string userName, string password)
         {
             // Throws SessionException if Connect has not been called since the last Disconnect.
-            EnsureConnected(miniHelper);
+            EnsureConnected(deviceService);
 
             ApiMFAChallenge result;
             try
             {
-                result = miniHelper.RequestChallenge(userName, password);
+                result = deviceService.RequestChallenge(userName, password);
                 // A null reply is passed back unchanged without being validated.
                 if (result != null)
                 {
@@ -83,9 +82,9 @@ namespace Client.Auth
             catch (Exception ex)
             {
                 // On any failure an empty challenge object comes back instead of null; the message
-                // is stored in Host.
+                // is stored in LastError.
                 result = new ApiMFAChallenge();
-                this.Host = ex.Message;
+                this.LastError = ex.Message;
             }
             return result;
         }
@@ -97,8 +96,8 @@ namespace Client.Auth
         /// <param name="challengeType"></param>
         public void SubmitChallengeType(string challengeToken, string challengeType)
         {
-            EnsureConnected(miniHelper);
-            miniHelper.SubmitChallengeType(new ApiMFAChallengeTypeReq
+            EnsureConnected(deviceService);
+            deviceService.SubmitChallengeType(new ApiMFAChallengeTypeReq
             {
                 ChallengeToken = challengeToken,
                 ChallengeType = challengeType,
@@ -112,17 +111,17 @@ namespace Client.Auth
         /// <param name="code"></param>
         public void SubmitChallengeCode(string challengeToken, string code)
         {
-            EnsureConnected(miniHelper);
+            EnsureConnected(deviceService);
             // The code must be accepted before the token request; both calls reuse the same
             // challenge token.
-            miniHelper.SubmitChallengeCode(new ApiMFAChallengeCodeReq
+            deviceService.SubmitChallengeCode(new ApiMFAChallengeCodeReq
             {
                 ChallengeToken = challengeToken,
                 Code = code,
             });
             // Uses the client ID constant from ApiClient; if this call fails, the code has already
             // been submitted.
-            miniHelper.RequestAccessToken(new ApiMFAAccessTokenReq
+            deviceService.RequestAccessToken(new ApiMFAAccessTokenReq
             {
                 GrantType = LazyStringTable.GetText174(),
                 ClientID = ApiClient.ClientId,
@@ -135,8 +134,8 @@ namespace Client.Auth
         /// </summary>
         public void Logout()
         {
-            EnsureConnected(miniHelper);
-            miniHelper.Logout();
+            EnsureConnected(deviceService);
+            deviceService.Logout();
         }
 
         /// <summary>
@@ -145,8 +144,8 @@ namespace Client.Auth
         /// <returns></returns>
         public List<IOBoardInfo> GetIOBoards()
         {
-            EnsureConnected(miniHelper);
-            return miniHelper.GetIOBoards();
+            EnsureConnected(deviceService);
+            return deviceService.GetIOBoards();
         }
 
         /// <summary>
@@ -155,8 +154,8 @@ namespace Client.Auth
         /// <param name="board"></param>
         public void RefreshBoardState(IOBoardInfo board)
         {
-            EnsureConnected(miniHelper);
-            miniHelper.RefreshBoardState(board);
+            EnsureConnected(deviceService);
+            deviceService.RefreshBoardState(board);
         }
 
         /// <summary>
@@ -167,8 +166,8 @@ namespace Client.Auth
         /// <param name="state"></param>
         public void SetRelay(int boardId, short relayIndex, bool state)
         {
-            EnsureConnected(miniHelper);
-            miniHelper.SetRelay(boardId, relayIndex, state);
+            EnsureConnected(deviceService);
+            deviceService.SetRelay(boardId, relayIndex, state);
         }
 
         /// <summary>
@@ -176,12 +175,12 @@ namespace Client.Auth
         /// </summary>
         public void Disconnect()
         {
-            if (miniHelper != null)
+            if (deviceService != null)
             {
                 // DeviceService.Disconnect swallows its own errors, so the field is always
                 // cleared.
-                miniHelper.Disconnect();
-                miniHelper = null;
+                deviceService.Disconnect();
+                deviceService = null;
             }
         }
 

@@ -143,7 +143,7 @@ namespace Client.Auth
                         // A challenge without a token cannot be answered. Throwing routes it to
                         // the catch block below, which shows the sign-in failure message.
                         if (challenge.UserChallengeToken is null)
-                            throw new Exception(authService.Host);
+                            throw new Exception(authService.LastError);
 
                         string challengeType;
                         // The operator chooses only when several challenge types are offered.
