@@ -19,7 +19,7 @@ namespace Client.Auth
         private AuthService authService;
 
         private AboutForm aboutForm;
-        private int powerAlarmStep;
+        private int spinnerStep;
         private int selectedBoardId = -1;
 
         public MainForm()
@@ -40,7 +40,7 @@ namespace Client.Auth
             // Board panels stay hidden until a connection succeeds. Until then, only the logo is
             // visible.
             panMain.Visible = false;
-            grpOutputs.Visible = false;
+            grpState.Visible = false;
             grpIo.Visible = false;
 
             CentralizaLogotipo();
@@ -57,7 +57,7 @@ namespace Client.Auth
             this.lblLogo.Visible = !isConnected;
             this.panMain.Visible = isConnected;
 
-            this.grpOutputs.Visible = false;
+            this.grpState.Visible = false;
             this.grpIo.Visible = false;
 
             if (isConnected)
@@ -225,33 +225,33 @@ namespace Client.Auth
             cobBoards.SelectedIndex = 0;
         }        
         /// <summary>
-        /// Drives a four-step indicator on lblAux2. Each successful refresh cycles the step 1, 2,
-        /// 3, 0, 1 and so on, so a changing glyph shows the loop is alive. Failure shows a fixed
+        /// Drives a four-step indicator on lblSpinner. Each successful refresh cycles the step 1,
+        /// 2, 3, 0, 1 and so on, so a changing glyph shows the loop is alive. Failure shows a fixed
         /// red text and leaves the step counter where it was.
         /// </summary>
-        private void TrocaCorDaAlarmeAlimentacao(bool isPowerOk)
+        private void UpdateSpinner(bool isRefreshOk)
         {
-            string toolTip;
-            if (isPowerOk)
+            string spinText;
+            if (isRefreshOk)
             {
-                powerAlarmStep++;
-                if (powerAlarmStep > 3)
-                    powerAlarmStep = 0;
+                spinnerStep++;
+                if (spinnerStep > 3)
+                    spinnerStep = 0;
 
-                switch (powerAlarmStep)
+                switch (spinnerStep)
                 {
-                    case 1: toolTip = Strings.LazyStringTable.GetText51(); break;
-                    case 2: toolTip = Strings.LazyStringTable.GetText52(); break;
-                    case 3: toolTip = Strings.LazyStringTable.GetText53(); break;
-                    default: toolTip = Strings.LazyStringTable.GetText54(); break;
+                    case 1: spinText = Strings.LazyStringTable.GetText51(); break;
+                    case 2: spinText = Strings.LazyStringTable.GetText52(); break;
+                    case 3: spinText = Strings.LazyStringTable.GetText53(); break;
+                    default: spinText = Strings.LazyStringTable.GetText54(); break;
                 }
             }
             else
             {
-                toolTip = Strings.LazyStringTable.GetText55();
+                spinText = Strings.LazyStringTable.GetText55();
             }
-            lblAux2.Text = toolTip;
-            lblAux2.ForeColor = isPowerOk ? SystemColors.ControlText : Color.Red;
+            lblSpinner.Text = spinText;
+            lblSpinner.ForeColor = isRefreshOk ? SystemColors.ControlText : Color.Red;
         }
 
         /// <summary>
@@ -259,14 +259,14 @@ namespace Client.Auth
         /// Matching names in a different order therefore counts as a change. Only names are
         /// compared, so on/off state changes alone do not rebuild the list.
         /// </summary>
-        private bool ListaStatusMudou(List<IOState> lOState)
+        private bool ListaStatusMudou(List<IOState> outputs)
         {
-            if (cobAux8.Items.Count != lOState.Count)
+            if (cobOutput.Items.Count != outputs.Count)
                 return true;
 
-            for (int i = 0; i < lOState.Count; i++)
+            for (int i = 0; i < outputs.Count; i++)
             {
-                if (!lOState[i].Name.Equals(((IOState)cobAux8.Items[i]).Name))
+                if (!outputs[i].Name.Equals(((IOState)cobOutput.Items[i]).Name))
                     return true;
             }
 
@@ -276,9 +276,9 @@ namespace Client.Auth
         /// Maps the board status codes 20, 40, 100 and 1000 to a text and colour. Any other code
         /// falls back to a red default.
         /// </summary>
-        private StatusDisplay GetLockStatus(int lockStatus)
+        private StatusDisplay GetBoardStatus(int boardStatus)
         {
-            switch (lockStatus)
+            switch (boardStatus)
             {
                 case 20: return new StatusDisplay(Strings.LazyStringTable.GetText56(), Color.Red);
                 case 40: return new StatusDisplay(Strings.LazyStringTable.GetText57(), Color.Blue);
@@ -348,26 +348,26 @@ namespace Client.Auth
             this.CentralizaLogotipo();
         }
         /// <summary>
-        /// Only grpOutputs is shown here. grpIo is hidden until the timer has polled the chosen
+        /// Only grpState is shown here. grpIo is hidden until the timer has polled the chosen
         /// board and found outputs, so the switch never acts on the board polled before.
         /// </summary>
         private void cobBoards_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cobBoards.SelectedIndex == 0)
             {
-                grpOutputs.Visible = false;
+                grpState.Visible = false;
                 grpIo.Visible = false;
                 return;
             }
 
             grpIo.Visible = false;
-            grpOutputs.Visible = true;
+            grpState.Visible = true;
         }
         private void timer1_Tick(object sender, EventArgs e)
         {
             // Refresh only while connected and with a real board picked. Placeholder entry 0 hides
-            // grpOutputs, so this guard also keeps its ID of -1 away from the server.
-            if (panMain.Visible && grpOutputs.Visible)
+            // grpState, so this guard also keeps its ID of -1 away from the server.
+            if (panMain.Visible && grpState.Visible)
             {
                 // The timer is stopped while the refresh runs so a slow server call cannot make
                 // ticks overlap. The finally block restarts it on success and on failure.
@@ -390,11 +390,11 @@ namespace Client.Auth
                     bool isBound = boardInfo.IsBound ?? false;
                     this.imgPlacaBinded.Image = isBound ? Net2IOTool.Properties.Resources.ok : Net2IOTool.Properties.Resources.not_ok;
                     this.imgPlaca2vivo.Image = (boardInfo.IsOnline ?? false) ? Net2IOTool.Properties.Resources.ok : Net2IOTool.Properties.Resources.not_ok;
-                    this.lblLastUpdate.Text = boardInfo.Firmware;
+                    this.lblFirmware.Text = boardInfo.Firmware;
                     this.lblBoardMac.Text = boardInfo.Mac;
-                    this.lblFirmver.Text = boardInfo.LastUpdate.HasValue ? boardInfo.LastUpdate.Value.ToString(Strings.LazyStringTable.GetText64()) : Strings.LazyStringTable.GetText63();
+                    this.lblLastUpdate.Text = boardInfo.LastUpdate.HasValue ? boardInfo.LastUpdate.Value.ToString(Strings.LazyStringTable.GetText64()) : Strings.LazyStringTable.GetText63();
 
-                    StatusDisplay status = GetLockStatus(boardInfo.Status);
+                    StatusDisplay status = GetBoardStatus(boardInfo.Status);
                     this.lblBoardStatus.Text = status.GetText();
                     this.lblBoardStatus.ForeColor = status.GetColor();
 
@@ -420,27 +420,27 @@ namespace Client.Auth
                         // operator's pick back to the first output.
                         if (novaPlaca || this.ListaStatusMudou(boardInfo.Outputs))
                         {
-                            this.cobAux8.Items.Clear();
+                            this.cobOutput.Items.Clear();
                             foreach (IOState saida in boardInfo.Outputs)
                             {
-                                this.cobAux8.Items.Add(saida);
+                                this.cobOutput.Items.Add(saida);
                             }
 
                             // Preselect the first output so the switch button has an output to act
                             // on right after a rebuild.
-                            if (this.cobAux8.Items.Count > 0)
-                                this.cobAux8.SelectedIndex = 0;
+                            if (this.cobOutput.Items.Count > 0)
+                                this.cobOutput.SelectedIndex = 0;
                         }
                     }
 
                     // Every successful tick advances the indicator one step. Any exception from
                     // the refresh or the display turns it red instead.
-                    TrocaCorDaAlarmeAlimentacao(true);
+                    UpdateSpinner(true);
                 }
                 catch (Exception ex)
                 {
                     log.Error(ex.Message);
-                    TrocaCorDaAlarmeAlimentacao(false);
+                    UpdateSpinner(false);
                 }
                 finally
                 {
@@ -454,12 +454,12 @@ namespace Client.Auth
             {
                 // The request is logged before sending, so the attempt is recorded even if
                 // SetRelay throws.
-                log.InfoFormat(Strings.LazyStringTable.GetText66(), selectedBoardId, cobAux8.SelectedIndex, checkBox1.Checked);
+                log.InfoFormat(Strings.LazyStringTable.GetText66(), selectedBoardId, cobOutput.SelectedIndex, checkBox1.Checked);
 
-                // The output is addressed by its position in cobAux8, which matches the order of
+                // The output is addressed by its position in cobOutput, which matches the order of
                 // boardInfo.Outputs when the list was filled. With nothing selected, the index is
                 // -1 and is passed on unchanged.
-                authService.SetRelay(selectedBoardId, (short)cobAux8.SelectedIndex, checkBox1.Checked);
+                authService.SetRelay(selectedBoardId, (short)cobOutput.SelectedIndex, checkBox1.Checked);
             }
             catch (Exception ex)
             {
@@ -489,26 +489,26 @@ namespace Client.Auth
             this.grpIo = new System.Windows.Forms.GroupBox();
             this.button1 = new System.Windows.Forms.Button();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.lblAux5 = new System.Windows.Forms.Label();
-            this.cobAux8 = new System.Windows.Forms.ComboBox();
-            this.lblAux4 = new System.Windows.Forms.Label();
-            this.grpOutputs = new System.Windows.Forms.GroupBox();
+            this.lblStateLabel = new System.Windows.Forms.Label();
+            this.cobOutput = new System.Windows.Forms.ComboBox();
+            this.lblOutputLabel = new System.Windows.Forms.Label();
+            this.grpState = new System.Windows.Forms.GroupBox();
             this.imgPlaca2vivo = new System.Windows.Forms.PictureBox();
             this.Label16 = new System.Windows.Forms.Label();
             this.lblBoardStatus = new System.Windows.Forms.Label();
             this.lblStatus = new System.Windows.Forms.Label();
-            this.lblAux2 = new System.Windows.Forms.Label();
+            this.lblSpinner = new System.Windows.Forms.Label();
             this.outputsPanel = new IOStatusPanel();
             this.inputsPanel = new IOStatusPanel();
-            this.lblBoardInputsLabel = new System.Windows.Forms.Label();
+            this.lblBoardOutputsLabel = new System.Windows.Forms.Label();
             this.Label10 = new System.Windows.Forms.Label();
             this.lblBoardIP = new System.Windows.Forms.Label();
             this.Label6 = new System.Windows.Forms.Label();
             this.lblBoardMac = new System.Windows.Forms.Label();
-            this.lblFirmver = new System.Windows.Forms.Label();
+            this.lblLastUpdate = new System.Windows.Forms.Label();
             this.imgPlacaBinded = new System.Windows.Forms.PictureBox();
             this.Label13 = new System.Windows.Forms.Label();
-            this.lblLastUpdate = new System.Windows.Forms.Label();
+            this.lblFirmware = new System.Windows.Forms.Label();
             this.Label2 = new System.Windows.Forms.Label();
             this.Label1 = new System.Windows.Forms.Label();
             this.Label4 = new System.Windows.Forms.Label();
@@ -519,7 +519,7 @@ namespace Client.Auth
             this.menuStrip1.SuspendLayout();
             this.panMain.SuspendLayout();
             this.grpIo.SuspendLayout();
-            this.grpOutputs.SuspendLayout();
+            this.grpState.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.imgPlaca2vivo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgPlacaBinded)).BeginInit();
             this.SuspendLayout();
@@ -555,7 +555,7 @@ namespace Client.Auth
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panMain.Controls.Add(this.grpIo);
-            this.panMain.Controls.Add(this.grpOutputs);
+            this.panMain.Controls.Add(this.grpState);
             this.panMain.Controls.Add(this.cobBoards);
             this.panMain.Controls.Add(this.Label3);
             this.panMain.Location = new System.Drawing.Point(0, 28);
@@ -572,9 +572,9 @@ namespace Client.Auth
             | System.Windows.Forms.AnchorStyles.Right)));
             this.grpIo.Controls.Add(this.button1);
             this.grpIo.Controls.Add(this.checkBox1);
-            this.grpIo.Controls.Add(this.lblAux5);
-            this.grpIo.Controls.Add(this.cobAux8);
-            this.grpIo.Controls.Add(this.lblAux4);
+            this.grpIo.Controls.Add(this.lblStateLabel);
+            this.grpIo.Controls.Add(this.cobOutput);
+            this.grpIo.Controls.Add(this.lblOutputLabel);
             this.grpIo.Location = new System.Drawing.Point(12, 332);
             this.grpIo.Name = Strings.LazyStringTable.GetText74();
             this.grpIo.Size = new System.Drawing.Size(567, 106);
@@ -601,65 +601,65 @@ namespace Client.Auth
             this.checkBox1.TabIndex = 15;
             this.checkBox1.UseVisualStyleBackColor = true;
             // 
-            // lblAux5
+            // lblStateLabel
             // 
-            this.lblAux5.AutoSize = true;
-            this.lblAux5.Location = new System.Drawing.Point(15, 66);
-            this.lblAux5.Name = Strings.LazyStringTable.GetText79();
-            this.lblAux5.Size = new System.Drawing.Size(35, 13);
-            this.lblAux5.TabIndex = 14;
-            this.lblAux5.Text = Strings.LazyStringTable.GetText80();
+            this.lblStateLabel.AutoSize = true;
+            this.lblStateLabel.Location = new System.Drawing.Point(15, 66);
+            this.lblStateLabel.Name = Strings.LazyStringTable.GetText79();
+            this.lblStateLabel.Size = new System.Drawing.Size(35, 13);
+            this.lblStateLabel.TabIndex = 14;
+            this.lblStateLabel.Text = Strings.LazyStringTable.GetText80();
             // 
-            // cobAux8
+            // cobOutput
             // 
-            this.cobAux8.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.cobOutput.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.cobAux8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cobAux8.FormattingEnabled = true;
-            this.cobAux8.Location = new System.Drawing.Point(100, 28);
-            this.cobAux8.Name = Strings.LazyStringTable.GetText81();
-            this.cobAux8.Size = new System.Drawing.Size(457, 21);
-            this.cobAux8.TabIndex = 13;
+            this.cobOutput.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cobOutput.FormattingEnabled = true;
+            this.cobOutput.Location = new System.Drawing.Point(100, 28);
+            this.cobOutput.Name = Strings.LazyStringTable.GetText81();
+            this.cobOutput.Size = new System.Drawing.Size(457, 21);
+            this.cobOutput.TabIndex = 13;
             // 
-            // lblAux4
+            // lblOutputLabel
             // 
-            this.lblAux4.AutoSize = true;
-            this.lblAux4.Location = new System.Drawing.Point(15, 31);
-            this.lblAux4.Name = Strings.LazyStringTable.GetText82();
-            this.lblAux4.Size = new System.Drawing.Size(42, 13);
-            this.lblAux4.TabIndex = 12;
-            this.lblAux4.Text = Strings.LazyStringTable.GetText83();
+            this.lblOutputLabel.AutoSize = true;
+            this.lblOutputLabel.Location = new System.Drawing.Point(15, 31);
+            this.lblOutputLabel.Name = Strings.LazyStringTable.GetText82();
+            this.lblOutputLabel.Size = new System.Drawing.Size(42, 13);
+            this.lblOutputLabel.TabIndex = 12;
+            this.lblOutputLabel.Text = Strings.LazyStringTable.GetText83();
             // 
-            // grpOutputs
+            // grpState
             // 
-            this.grpOutputs.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.grpState.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.grpOutputs.Controls.Add(this.imgPlaca2vivo);
-            this.grpOutputs.Controls.Add(this.Label16);
-            this.grpOutputs.Controls.Add(this.lblBoardStatus);
-            this.grpOutputs.Controls.Add(this.lblStatus);
-            this.grpOutputs.Controls.Add(this.lblAux2);
-            this.grpOutputs.Controls.Add(this.outputsPanel);
-            this.grpOutputs.Controls.Add(this.inputsPanel);
-            this.grpOutputs.Controls.Add(this.lblBoardInputsLabel);
-            this.grpOutputs.Controls.Add(this.Label10);
-            this.grpOutputs.Controls.Add(this.lblBoardIP);
-            this.grpOutputs.Controls.Add(this.Label6);
-            this.grpOutputs.Controls.Add(this.lblBoardMac);
-            this.grpOutputs.Controls.Add(this.lblFirmver);
-            this.grpOutputs.Controls.Add(this.imgPlacaBinded);
-            this.grpOutputs.Controls.Add(this.Label13);
-            this.grpOutputs.Controls.Add(this.lblLastUpdate);
-            this.grpOutputs.Controls.Add(this.Label2);
-            this.grpOutputs.Controls.Add(this.Label1);
-            this.grpOutputs.Controls.Add(this.Label4);
-            this.grpOutputs.Location = new System.Drawing.Point(12, 62);
-            this.grpOutputs.Name = Strings.LazyStringTable.GetText84();
-            this.grpOutputs.Size = new System.Drawing.Size(567, 264);
-            this.grpOutputs.TabIndex = 2;
-            this.grpOutputs.TabStop = false;
-            this.grpOutputs.Text = Strings.LazyStringTable.GetText85();
+            this.grpState.Controls.Add(this.imgPlaca2vivo);
+            this.grpState.Controls.Add(this.Label16);
+            this.grpState.Controls.Add(this.lblBoardStatus);
+            this.grpState.Controls.Add(this.lblStatus);
+            this.grpState.Controls.Add(this.lblSpinner);
+            this.grpState.Controls.Add(this.outputsPanel);
+            this.grpState.Controls.Add(this.inputsPanel);
+            this.grpState.Controls.Add(this.lblBoardOutputsLabel);
+            this.grpState.Controls.Add(this.Label10);
+            this.grpState.Controls.Add(this.lblBoardIP);
+            this.grpState.Controls.Add(this.Label6);
+            this.grpState.Controls.Add(this.lblBoardMac);
+            this.grpState.Controls.Add(this.lblLastUpdate);
+            this.grpState.Controls.Add(this.imgPlacaBinded);
+            this.grpState.Controls.Add(this.Label13);
+            this.grpState.Controls.Add(this.lblFirmware);
+            this.grpState.Controls.Add(this.Label2);
+            this.grpState.Controls.Add(this.Label1);
+            this.grpState.Controls.Add(this.Label4);
+            this.grpState.Location = new System.Drawing.Point(12, 62);
+            this.grpState.Name = Strings.LazyStringTable.GetText84();
+            this.grpState.Size = new System.Drawing.Size(567, 264);
+            this.grpState.TabIndex = 2;
+            this.grpState.TabStop = false;
+            this.grpState.Text = Strings.LazyStringTable.GetText85();
             // 
             // imgPlaca2vivo
             // 
@@ -696,15 +696,15 @@ namespace Client.Auth
             this.lblStatus.TabIndex = 15;
             this.lblStatus.Text = Strings.LazyStringTable.GetText90();
             // 
-            // lblAux2
+            // lblSpinner
             // 
-            this.lblAux2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblAux2.AutoSize = true;
-            this.lblAux2.Location = new System.Drawing.Point(543, 17);
-            this.lblAux2.Name = Strings.LazyStringTable.GetText91();
-            this.lblAux2.Size = new System.Drawing.Size(13, 13);
-            this.lblAux2.TabIndex = 14;
-            this.lblAux2.Text = Strings.LazyStringTable.GetText54();
+            this.lblSpinner.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSpinner.AutoSize = true;
+            this.lblSpinner.Location = new System.Drawing.Point(543, 17);
+            this.lblSpinner.Name = Strings.LazyStringTable.GetText91();
+            this.lblSpinner.Size = new System.Drawing.Size(13, 13);
+            this.lblSpinner.TabIndex = 14;
+            this.lblSpinner.Text = Strings.LazyStringTable.GetText54();
             // 
             // outputsPanel
             // 
@@ -722,14 +722,14 @@ namespace Client.Auth
             this.inputsPanel.Size = new System.Drawing.Size(204, 28);
             this.inputsPanel.TabIndex = 12;
             // 
-            // lblBoardInputsLabel
+            // lblBoardOutputsLabel
             // 
-            this.lblBoardInputsLabel.AutoSize = true;
-            this.lblBoardInputsLabel.Location = new System.Drawing.Point(15, 219);
-            this.lblBoardInputsLabel.Name = Strings.LazyStringTable.GetText94();
-            this.lblBoardInputsLabel.Size = new System.Drawing.Size(47, 13);
-            this.lblBoardInputsLabel.TabIndex = 11;
-            this.lblBoardInputsLabel.Text = Strings.LazyStringTable.GetText95();
+            this.lblBoardOutputsLabel.AutoSize = true;
+            this.lblBoardOutputsLabel.Location = new System.Drawing.Point(15, 219);
+            this.lblBoardOutputsLabel.Name = Strings.LazyStringTable.GetText94();
+            this.lblBoardOutputsLabel.Size = new System.Drawing.Size(47, 13);
+            this.lblBoardOutputsLabel.TabIndex = 11;
+            this.lblBoardOutputsLabel.Text = Strings.LazyStringTable.GetText95();
             // 
             // Label10
             // 
@@ -767,14 +767,14 @@ namespace Client.Auth
             this.lblBoardMac.TabIndex = 7;
             this.lblBoardMac.Text = Strings.LazyStringTable.GetText63();
             // 
-            // lblFirmver
+            // lblLastUpdate
             // 
-            this.lblFirmver.AutoSize = true;
-            this.lblFirmver.Location = new System.Drawing.Point(97, 77);
-            this.lblFirmver.Name = Strings.LazyStringTable.GetText102();
-            this.lblFirmver.Size = new System.Drawing.Size(51, 13);
-            this.lblFirmver.TabIndex = 6;
-            this.lblFirmver.Text = Strings.LazyStringTable.GetText63();
+            this.lblLastUpdate.AutoSize = true;
+            this.lblLastUpdate.Location = new System.Drawing.Point(97, 77);
+            this.lblLastUpdate.Name = Strings.LazyStringTable.GetText102();
+            this.lblLastUpdate.Size = new System.Drawing.Size(51, 13);
+            this.lblLastUpdate.TabIndex = 6;
+            this.lblLastUpdate.Text = Strings.LazyStringTable.GetText63();
             // 
             // imgPlacaBinded
             // 
@@ -793,14 +793,14 @@ namespace Client.Auth
             this.Label13.TabIndex = 4;
             this.Label13.Text = Strings.LazyStringTable.GetText105();
             // 
-            // lblLastUpdate
+            // lblFirmware
             // 
-            this.lblLastUpdate.AutoSize = true;
-            this.lblLastUpdate.Location = new System.Drawing.Point(97, 52);
-            this.lblLastUpdate.Name = Strings.LazyStringTable.GetText106();
-            this.lblLastUpdate.Size = new System.Drawing.Size(51, 13);
-            this.lblLastUpdate.TabIndex = 3;
-            this.lblLastUpdate.Text = Strings.LazyStringTable.GetText63();
+            this.lblFirmware.AutoSize = true;
+            this.lblFirmware.Location = new System.Drawing.Point(97, 52);
+            this.lblFirmware.Name = Strings.LazyStringTable.GetText106();
+            this.lblFirmware.Size = new System.Drawing.Size(51, 13);
+            this.lblFirmware.TabIndex = 3;
+            this.lblFirmware.Text = Strings.LazyStringTable.GetText63();
             // 
             // Label2
             // 
@@ -885,8 +885,8 @@ namespace Client.Auth
             this.panMain.PerformLayout();
             this.grpIo.ResumeLayout(false);
             this.grpIo.PerformLayout();
-            this.grpOutputs.ResumeLayout(false);
-            this.grpOutputs.PerformLayout();
+            this.grpState.ResumeLayout(false);
+            this.grpState.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.imgPlaca2vivo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgPlacaBinded)).EndInit();
             this.ResumeLayout(false);
@@ -895,7 +895,7 @@ namespace Client.Auth
         }
 
         /// <summary>
-        /// Pairs a status text with the colour used to draw it, as returned by GetLockStatus.
+        /// Pairs a status text with the colour used to draw it, as returned by GetBoardStatus.
         /// </summary>
         private class StatusDisplay
         {
@@ -932,22 +932,22 @@ namespace Client.Auth
         private System.Windows.Forms.ToolStripMenuItem mnuConnect;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem3;
         private System.Windows.Forms.GroupBox panMain;
-        private System.Windows.Forms.GroupBox grpOutputs;
+        private System.Windows.Forms.GroupBox grpState;
         private System.Windows.Forms.Label Label3;
         private System.Windows.Forms.ComboBox cobBoards;
         private System.Windows.Forms.GroupBox grpIo;
-        private System.Windows.Forms.Label lblAux5;
-        private System.Windows.Forms.ComboBox cobAux8;
-        private System.Windows.Forms.Label lblAux4;
-        private System.Windows.Forms.Label lblBoardInputsLabel;
+        private System.Windows.Forms.Label lblStateLabel;
+        private System.Windows.Forms.ComboBox cobOutput;
+        private System.Windows.Forms.Label lblOutputLabel;
+        private System.Windows.Forms.Label lblBoardOutputsLabel;
         private System.Windows.Forms.Label Label10;
         private System.Windows.Forms.Label lblBoardIP;
         private System.Windows.Forms.Label Label6;
         private System.Windows.Forms.Label lblBoardMac;
-        private System.Windows.Forms.Label lblFirmver;
+        private System.Windows.Forms.Label lblLastUpdate;
         private System.Windows.Forms.PictureBox imgPlacaBinded;
         private System.Windows.Forms.Label Label13;
-        private System.Windows.Forms.Label lblLastUpdate;
+        private System.Windows.Forms.Label lblFirmware;
         private System.Windows.Forms.Label Label2;
         private System.Windows.Forms.Label Label1;
         private System.Windows.Forms.Label Label4;
@@ -955,7 +955,7 @@ namespace Client.Auth
         private System.Windows.Forms.Label Label16;
         private System.Windows.Forms.Label lblBoardStatus;
         private System.Windows.Forms.Label lblStatus;
-        private System.Windows.Forms.Label lblAux2;
+        private System.Windows.Forms.Label lblSpinner;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.CheckBox checkBox1;
