@@ -3,7 +3,6 @@ using Net2IOTool.Properties;
 using Strings;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Client.Auth
@@ -40,7 +39,6 @@ namespace Client.Auth
 			_toolTip = new ToolTip();
 		}
 
-		[SpecialName]
 		public void ShowLeds(int count)
 		{
 			// A count of 0 or less hides every light, and 4 or more shows all four.

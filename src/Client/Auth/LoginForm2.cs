@@ -3,7 +3,6 @@ using Strings;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Client.Auth
@@ -30,19 +29,16 @@ namespace Client.Auth
 
 		private TextBox txtUser;
 
-		[SpecialName]
 		public string GetUserName()
 		{
 			return txtUser.Text;
 		}
 
-		[SpecialName]
 		public string GetPassword()
 		{
 			return txtPassword.Text;
 		}
 
-		[SpecialName]
 		public void SetTitle(string title)
 		{
 			lblTitle.Text = string.Format(LazyStringTable.GetText0(), title);
@@ -87,12 +83,12 @@ namespace Client.Auth
 
 		protected override bool ProcessCmdKey(ref Message m, Keys keyData)
 		{
-			// Enter (13) accepts and Escape (27) cancels, whichever control has focus. The key is
+			// Enter accepts and Escape cancels, whichever control has focus. The key is
 			// still passed on to the base handler.
-			int num = m.WParam.ToInt32();
-			if (num != 13)
+			int keyCode = m.WParam.ToInt32();
+			if (keyCode != (int)Keys.Enter)
 			{
-				if (num == 27)
+				if (keyCode == (int)Keys.Escape)
 				{
 					Close();
 				}

@@ -3,7 +3,6 @@ using Strings;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Client.Auth
@@ -26,25 +25,21 @@ namespace Client.Auth
 
 		private Label lblSecurity;
 
-		[SpecialName]
 		public string GetHost()
 		{
 			return txtHost.Text;
 		}
 
-		[SpecialName]
 		public void SetHost(string host)
 		{
 			txtHost.Text = host;
 		}
 
-		[SpecialName]
 		public bool GetAllowSelfSigned()
 		{
 			return chkAllowSelfSigned.Checked;
 		}
 
-		[SpecialName]
 		public void SetAllowSelfSigned(bool allow)
 		{
 			chkAllowSelfSigned.Checked = allow;
@@ -86,11 +81,11 @@ namespace Client.Auth
 
 		protected override bool ProcessCmdKey(ref Message m, Keys keyData)
 		{
-			// Enter (13) accepts and saves, and Escape (27) closes as Cancel.
-			int num = m.WParam.ToInt32();
-			if (num != 13)
+			// Enter accepts and saves, and Escape closes as Cancel.
+			int keyCode = m.WParam.ToInt32();
+			if (keyCode != (int)Keys.Enter)
 			{
-				if (num == 27)
+				if (keyCode == (int)Keys.Escape)
 				{
 					Close();
 				}
