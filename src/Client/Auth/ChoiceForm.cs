@@ -27,7 +27,7 @@ namespace Client.Auth
         /// <summary>
         /// 单选框列表
         /// </summary>
-        private System.Collections.Generic.List<RadioButton> list_TXTOUT = new System.Collections.Generic.List<RadioButton>();
+        private System.Collections.Generic.List<RadioButton> radioButtons = new System.Collections.Generic.List<RadioButton>();
 
 
         #endregion
@@ -42,12 +42,12 @@ namespace Client.Auth
             set
             {
                 // 删除所有单选框
-                foreach (RadioButton btn in list_TXTOUT)
+                foreach (RadioButton btn in radioButtons)
                 {
                     // Removing a button from Controls does not dispose it.
                     Controls.Remove(btn);
                 }
-                list_TXTOUT.Clear();
+                radioButtons.Clear();
                 // 添加单选框
                 foreach (string key in value)
                 {
@@ -67,7 +67,7 @@ namespace Client.Auth
             get
             {
                 // 获取选中的选项名称
-                foreach (var radio in list_TXTOUT)
+                foreach (var radio in radioButtons)
                 {
                     // Radio buttons sharing this form as parent are mutually exclusive, so at most
                     // one is checked.
@@ -75,7 +75,7 @@ namespace Client.Auth
                         return radio.Text;
                 }
                 // 默认返回第一个选项
-                return list_TXTOUT[0].Text;
+                return radioButtons[0].Text;
             }
         }
 
@@ -102,7 +102,7 @@ namespace Client.Auth
         private void ButtonOk_Click(object sender, EventArgs e)
         {
             // Read by the FormClosing handler to choose between OK and Cancel.
-            changeDialog = true;
+            accepted = true;
             Close();
         }
 
@@ -123,7 +123,7 @@ namespace Client.Auth
         /// <param name="e"></param>
         private void ChoiceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (changeDialog)
+            if (accepted)
             {
                 // Settings are saved only when the choice is confirmed.
                 Settings.Default.Save();
@@ -142,15 +142,15 @@ namespace Client.Auth
         /// <param name="keyData"></param>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // 13 is Enter and 27 is Escape; both close the form, but only Enter confirms.
+            // Enter and Escape both close the form, but only Enter confirms.
             int keyCode = msg.WParam.ToInt32();
-            if (keyCode == 13)
+            if (keyCode == (int)Keys.Enter)
             {
                 // Accept
-                changeDialog = true;
+                accepted = true;
                 Close();
             }
-            else if (keyCode == 27)
+            else if (keyCode == (int)Keys.Escape)
             {
                 // Cancel
                 Close();
@@ -172,14 +172,14 @@ namespace Client.Auth
             button.Text = text;
             button.Parent = this;
             // Two columns: even positions sit at x 22 and odd positions at x 180.
-            button.Left = list_TXTOUT.Count % 2 == 0 ? 22 : 180;
+            button.Left = radioButtons.Count % 2 == 0 ? 22 : 180;
             // Each pair takes one row 30 pixels high; the fifth option (position 4) lands at y 6 +
             // 2*30 = 66.
-            button.Top = 6 + (list_TXTOUT.Count / 2) * 30;
+            button.Top = 6 + (radioButtons.Count / 2) * 30;
             // The first option starts checked, so a selection always exists once options are set.
-            if (list_TXTOUT.Count == 0)
+            if (radioButtons.Count == 0)
                 button.Checked = true;
-            list_TXTOUT.Add(button);
+            radioButtons.Add(button);
             // Setting Parent already adds the button to Controls, so this call does not create a
             // second entry.
             Controls.Add(button);
@@ -262,7 +262,7 @@ namespace Client.Auth
         /// <summary>
         /// Whether or not the choice was confirmed
         /// </summary>
-        private bool changeDialog = false;
+        private bool accepted = false;
 
         /// <summary>
         /// 确认按钮

@@ -30,7 +30,7 @@ namespace Client.Auth
         {
             // Returns whatever the box holds; the key-press filter only blocks typed non-digits,
             // so pasted text can still contain other characters.
-            get { return texT_VERIFICATIONKEY.Text; }
+            get { return TEXT_VERIFICATIONKEY.Text; }
             set
             {
                 // The value passed in becomes the start of the prompt text; it is never stored and
@@ -75,7 +75,7 @@ namespace Client.Auth
         private void ButtonOk_Click(object sender, EventArgs e)
         {
             // Set before Close so the FormClosing handler reports OK instead of Cancel.
-            changeDialog = true;
+            accepted = true;
             Close();
         }
 
@@ -98,7 +98,7 @@ namespace Client.Auth
         {
             // Every close path runs through here, including the title-bar close button, so only an
             // explicit accept yields OK.
-            if (changeDialog)
+            if (accepted)
             {
                 // Application settings are saved on accept only; a cancelled dialog leaves them
                 // unsaved.
@@ -118,15 +118,15 @@ namespace Client.Auth
         /// <param name="keyData">Keystroke</param>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // WParam carries the virtual-key code: 13 is Enter and 27 is Escape.
+            // WParam carries the virtual-key code.
             int keyCode = msg.WParam.ToInt32();
-            if (keyCode == 13)
+            if (keyCode == (int)Keys.Enter)
             {
                 // Accept
-                changeDialog = true;
+                accepted = true;
                 Close();
             }
-            else if (keyCode == 27)
+            else if (keyCode == (int)Keys.Escape)
             {
                 // Cancel
                 Close();
@@ -144,7 +144,7 @@ namespace Client.Auth
         {
             // Setting ActiveControl in Load lets the user type the key straight away without
             // clicking the box.
-            ActiveControl = texT_VERIFICATIONKEY;
+            ActiveControl = TEXT_VERIFICATIONKEY;
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace Client.Auth
             BUTTON_OK = new Button();
             BUTTON_CANCEL = new Button();
             LABEL_LABEL = new Label();
-            texT_VERIFICATIONKEY = new TextBox();
+            TEXT_VERIFICATIONKEY = new TextBox();
             LABEL_EXAMPLE = new Label();
             SuspendLayout();
             // 
@@ -223,18 +223,18 @@ namespace Client.Auth
             LABEL_LABEL.TabIndex = 3;
             LABEL_LABEL.Text = LazyStringTable.GetText124();
             // 
-            // texT_VERIFICATIONKEY
+            // TEXT_VERIFICATIONKEY
             // 
-            texT_VERIFICATIONKEY.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
-            texT_VERIFICATIONKEY.Font = new Font(LazyStringTable.GetText125(), 10F, FontStyle.Bold);
-            texT_VERIFICATIONKEY.Location = new Point(194, 43);
-            texT_VERIFICATIONKEY.Margin = new Padding(2);
-            texT_VERIFICATIONKEY.Name = LazyStringTable.GetText126();
-            texT_VERIFICATIONKEY.PasswordChar = '#';
-            texT_VERIFICATIONKEY.Size = new Size(75, 23);
-            texT_VERIFICATIONKEY.TabIndex = 4;
-            texT_VERIFICATIONKEY.TextAlign = HorizontalAlignment.Center;
-            texT_VERIFICATIONKEY.KeyPress += new KeyPressEventHandler(VerificationKey_KeyPress);
+            TEXT_VERIFICATIONKEY.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
+            TEXT_VERIFICATIONKEY.Font = new Font(LazyStringTable.GetText125(), 10F, FontStyle.Bold);
+            TEXT_VERIFICATIONKEY.Location = new Point(194, 43);
+            TEXT_VERIFICATIONKEY.Margin = new Padding(2);
+            TEXT_VERIFICATIONKEY.Name = LazyStringTable.GetText126();
+            TEXT_VERIFICATIONKEY.PasswordChar = '#';
+            TEXT_VERIFICATIONKEY.Size = new Size(75, 23);
+            TEXT_VERIFICATIONKEY.TabIndex = 4;
+            TEXT_VERIFICATIONKEY.TextAlign = HorizontalAlignment.Center;
+            TEXT_VERIFICATIONKEY.KeyPress += new KeyPressEventHandler(VerificationKey_KeyPress);
             // 
             // LABEL_EXAMPLE
             // 
@@ -254,7 +254,7 @@ namespace Client.Auth
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(281, 115);
             Controls.Add(LABEL_EXAMPLE);
-            Controls.Add(texT_VERIFICATIONKEY);
+            Controls.Add(TEXT_VERIFICATIONKEY);
             Controls.Add(LABEL_LABEL);
             Controls.Add(BUTTON_CANCEL);
             Controls.Add(BUTTON_OK);
@@ -281,7 +281,7 @@ namespace Client.Auth
         /// <summary>
         /// Whether or not the verification key was really entered
         /// </summary>
-        private bool changeDialog = false;
+        private bool accepted = false;
 
         /// <summary>
         /// Button that confirms input
@@ -301,7 +301,7 @@ namespace Client.Auth
         /// <summary>
         /// TextBox for entering the verification key
         /// </summary>
-        private TextBox texT_VERIFICATIONKEY;
+        private TextBox TEXT_VERIFICATIONKEY;
 
         /// <summary>
         /// Label giving info about what format to enter the input
