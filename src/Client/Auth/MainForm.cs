@@ -387,8 +387,7 @@ namespace Client.Auth
 
                     this.authService.RefreshBoardState(boardInfo);
 
-                    bool isBound = boardInfo.IsBound ?? false;
-                    this.imgPlacaBinded.Image = isBound ? Net2IOTool.Properties.Resources.ok : Net2IOTool.Properties.Resources.not_ok;
+                    this.imgPlacaBinded.Image = (boardInfo.IsBound ?? false) ? Net2IOTool.Properties.Resources.ok : Net2IOTool.Properties.Resources.not_ok;
                     this.imgPlaca2vivo.Image = (boardInfo.IsOnline ?? false) ? Net2IOTool.Properties.Resources.ok : Net2IOTool.Properties.Resources.not_ok;
                     this.lblFirmware.Text = boardInfo.Firmware;
                     this.lblBoardMac.Text = boardInfo.Mac;

@@ -272,8 +272,7 @@ namespace Net2IOTool.View
         private void connectToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The menu text serves as the connection flag and is kept in step by ShowConnected.
-            var cnt = connectToolStripMenuItem.Text;
-            if (cnt.Equals("Connect"))
+            if (connectToolStripMenuItem.Text.Equals("Connect"))
             {
                 Connect();
             }
